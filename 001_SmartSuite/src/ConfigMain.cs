@@ -1543,7 +1543,7 @@ namespace SmartSuite
 				if(this.fullName.Text.Trim().Equals(""))
 				{
 					MessageBox.Show("Cannot Save. You must specify your name on the Partner Message tab.", "Error in Saving Configuration", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-					tabControl1.SelectedIndex=8;
+					tabControl1.SelectedIndex=9;
 					return;
 				}
 
@@ -1633,7 +1633,7 @@ namespace SmartSuite
 				
 				if(this.fullName.Text.Trim().Equals(""))
 				{
-					tabControl1.SelectedIndex = 8;					
+					tabControl1.SelectedIndex = 9;					
 					MessageBox.Show("Cannot Save. You must specify your name on the Partner Message tab.");
 					return;
 				}
@@ -1687,7 +1687,7 @@ namespace SmartSuite
 					rgs.EmulationMode = false;
 					this.chkAppend.Checked = false;
 					this.chkEmulation.Checked = false;
-					this.tabControl1.SelectedIndex = 9;
+					this.tabControl1.SelectedIndex = 10;
 					return;
 				}
 			}
@@ -1706,7 +1706,7 @@ namespace SmartSuite
 				if(this.chkEmulation.Checked)
 				{
 					MessageBox.Show("Emulation Mode is enabled but you have not specified a log directory. Kindly specify a log directory.", "Error. Log Location Missing", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);					
-					this.tabControl1.SelectedIndex = 9;
+					this.tabControl1.SelectedIndex = 10;
 					return;
 				}
 			}

@@ -189,6 +189,76 @@ namespace SmartSuite
             get { return minutesInterval; }
             set { minutesInterval = value; }
         }
+
+        private Boolean emulationMode;
+
+        public Boolean EmulationMode
+        {
+            get { return emulationMode; }
+            set { emulationMode = value; }
+        }
+        private Boolean overwriteEmulationLog;
+
+        public Boolean OverwriteEmulationLog
+        {
+            get { return overwriteEmulationLog; }
+            set { overwriteEmulationLog = value; }
+        }
+        private Boolean runScript;
+
+        public Boolean RunScript
+        {
+            get { return runScript; }
+            set { runScript = value; }
+        }
+        private String emulationLogLocation = "";
+
+        public String EmulationLogLocation
+        {
+            get {
+                if (emulationLogLocation == null)
+                {
+                    emulationLogLocation = "";
+                }
+                return emulationLogLocation; }
+            set { emulationLogLocation = value; }
+        }
+        private String mortScriptLocation = "";
+
+        public String MortScriptLocation
+        {
+            get {
+                if (mortScriptLocation == null)
+                {
+                    mortScriptLocation = "";
+                }
+                return mortScriptLocation; }
+            set { mortScriptLocation = value; }
+        }
+        private String preScript = "";
+
+        public String PreScript
+        {
+            get {
+                if (preScript == null)
+                {
+                    preScript = "";
+                }
+                return preScript; }
+            set { preScript = value; }
+        }
+        private String postScript = "";
+
+        public String PostScript
+        {
+            get {
+                if (postScript == null)
+                {
+                    postScript = "";
+                }
+                return postScript; }
+            set { postScript = value; }
+        }
         
     }
 
@@ -413,6 +483,14 @@ namespace SmartSuite
                 locStr = "0";
             }
             saveRegistry("notifygpslocation", locStr);
+
+            saveRegistry("emulationmode", registry.EmulationMode ? "1" : "0");
+            saveRegistry("overwriteemulationlog", registry.OverwriteEmulationLog ? "1" : "0");
+            saveRegistry("runscript", registry.RunScript ? "1" : "0");
+            saveRegistry("emulationloglocation", registry.EmulationLogLocation);
+            saveRegistry("mortscriptlocation", registry.MortScriptLocation);
+            saveRegistry("prescript", registry.PreScript);
+            saveRegistry("postscript", registry.PostScript);
 
             setStartup();
         }
@@ -688,6 +766,14 @@ namespace SmartSuite
             {
                 registry.AddMessages = "";
             }
+
+            registry.EmulationMode = "1".Equals(readRegistry("emulationmode"));
+            registry.OverwriteEmulationLog = "1".Equals(readRegistry("overwriteemulationlog"));
+            registry.RunScript = "1".Equals(readRegistry("runscript"));
+            registry.EmulationLogLocation = readRegistry("emulationloglocation");
+            registry.MortScriptLocation = readRegistry("mortscriptlocation");
+            registry.PreScript = readRegistry("prescript");
+            registry.PostScript = readRegistry("postscript");
             
 
             return registry;
@@ -774,6 +860,8 @@ namespace SmartSuite
         }
         
         public static Boolean ISUPDATED = false;
+        public static Boolean ACTRULESLOADED = false;
+        public static String LOGLOCATION = "";
 
         public static readonly String DATA_SETTINGS_FILENAME = @"\Windows\win_secnum.xml";
 

@@ -1,0 +1,125 @@
+using System;
+using System.Data;
+using System.IO;
+using Xunit;
+
+namespace SmartSuite.Tests
+{
+    public class SharedTests
+    {
+        public SharedTests()
+        {
+            Store.Clean();
+        }
+
+        [Fact]
+        public void StoredSettingsComeBackWithThePasswordEncrypted()
+        {
+            SmartRegistry registry = Store.Sample();
+            registry.EmulationMode = true;
+            registry.OverwriteEmulationLog = true;
+            registry.RunScript = true;
+            registry.EmulationLogLocation = "/tmp/logs\\SmartProtectLog.html";
+            registry.MortScriptLocation = "/opt/MortScript.exe";
+            registry.PreScript = "/opt/pre.mscr";
+            registry.PostScript = "/opt/post.mscr";
+            SmartSuiteRegistryManager manager = new SmartSuiteRegistryManager();
+            manager.setRegistry(registry);
+
+            SmartRegistry read = manager.getRegistry();
+            Assert.Equal("Ann Owner", read.FullName);
+            Assert.Equal("s3cret", read.Password);
+            Assert.NotEqual("s3cret", Store.Value("password"));
+            Assert.Equal(new[] { "515021234567890" }, read.Imsi);
+            Assert.Equal(new[] { "Bob;09171234567" }, read.ContactNum);
+            Assert.Equal(new[] { "/home/ann/Documents" }, read.Folders);
+            Assert.True(read.EmulationMode && read.OverwriteEmulationLog && read.RunScript);
+            Assert.Equal("/tmp/logs\\SmartProtectLog.html", read.EmulationLogLocation);
+            Assert.Equal("/opt/MortScript.exe", read.MortScriptLocation);
+            Assert.Equal("/opt/pre.mscr", read.PreScript);
+            Assert.Equal("/opt/post.mscr", read.PostScript);
+        }
+
+        [Fact]
+        public void SettingsNeverStoredReadAsOffOrEmpty()
+        {
+            SmartRegistry read = new SmartSuiteRegistryManager().getRegistry();
+            Assert.False(read.EmulationMode || read.OverwriteEmulationLog || read.RunScript);
+            Assert.Equal("", read.EmulationLogLocation + read.MortScriptLocation + read.PreScript + read.PostScript);
+            Assert.Equal("", read.Password);
+            Assert.Equal(0, read.ImsiCount + read.ContactNumCount + read.FolderCount);
+        }
+
+        [Fact]
+        public void ASecondSaveWithFewerEntriesLeavesNoneOfTheOldOnes()
+        {
+            SmartSuiteRegistryManager manager = new SmartSuiteRegistryManager();
+            SmartRegistry registry = Store.Sample();
+            registry.ImsiCount = 2;
+            registry.Imsi = new String[] { "1111", "2222" };
+            registry.ContactNumCount = 2;
+            registry.ContactNum = new String[] { "A;1", "B;2" };
+            registry.FolderCount = 2;
+            registry.Folders = new String[] { "/a", "/b" };
+            manager.setRegistry(registry);
+
+            manager.setRegistry(Store.Sample());
+
+            Assert.Null(Store.Value("imsi1"));
+            Assert.Null(Store.Value("contact1"));
+            Assert.Null(Store.Value("folders1"));
+            SmartRegistry read = manager.getRegistry();
+            Assert.Equal(new[] { "515021234567890" }, read.Imsi);
+            Assert.Equal(new[] { "Bob;09171234567" }, read.ContactNum);
+            Assert.Equal(new[] { "/home/ann/Documents" }, read.Folders);
+        }
+
+        [Fact]
+        public void PasswordKeyEncryptionAndAuthentication()
+        {
+            SecurityManager security = new SecurityManager();
+            string key = security.deriveKeyFromPassword("s3cret");
+            Assert.Equal(key, new SecurityManager().deriveKeyFromPassword("s3cret"));
+            Assert.NotEqual(key, security.deriveKeyFromPassword("other"));
+
+            string encrypted = security.encryptData(key, "s3cret");
+            Assert.NotEqual("s3cret", encrypted);
+            Assert.Equal("s3cret", security.decryptData(key, encrypted));
+            Assert.True(security.authenticate("s3cret", encrypted, key));
+            Assert.False(security.authenticate("wrong", encrypted, key));
+        }
+
+        [Fact]
+        public void OnlyARegisteredSimIsValid()
+        {
+            SecurityManager security = new SecurityManager();
+            String[] registered = { "1111", " 2222 " };
+            Assert.True(security.isSimValid("2222", registered));
+            Assert.False(security.isSimValid("3333", registered));
+            Assert.False(security.isSimValid("1111", null));
+        }
+
+        [Fact]
+        public void TestSmsGoesToEveryPartnerNumber()
+        {
+            DataTable partners = new DataTable();
+            partners.Columns.Add("Name");
+            partners.Columns.Add("Number");
+            partners.Rows.Add("Bob", "0917");
+            partners.Rows.Add("Cy", "0918");
+            StringWriter output = new StringWriter();
+            TextWriter console = Console.Out;
+            Console.SetOut(output);
+            try
+            {
+                Assert.Equal(0, SMSManager.sendSms(partners, Constants.SAMPLE_TEXT_MESSAGE));
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            Assert.Contains("0917", output.ToString());
+            Assert.Contains("0918", output.ToString());
+        }
+    }
+}
