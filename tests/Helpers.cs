@@ -17,8 +17,7 @@ namespace SmartSuite.Tests
     {
         static Store()
         {
-            string path = Path.Combine(Path.GetTempPath(), "smartsuite-tests-" + System.Diagnostics.Process.GetCurrentProcess().Id);
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", path);
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), "smartsuite-tests-registry"));
         }
 
         public static void Clean()
