@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
@@ -118,7 +119,8 @@ namespace SmartSuite.Tests
             return DialogResult.OK;
         }
 
-        // Answers Windows Forms' own file or folder dialog: types the path where it has a file name box, then OK or Open.
+        // Answers Windows Forms' own file or folder dialog: types the path into a file name box, or picks the first
+        // folder of a folder tree, then OK or Open.
         private static Func<Form, DialogResult> Choose(string path)
         {
             return dialog =>
@@ -129,6 +131,11 @@ namespace SmartSuite.Tests
                     if (box != null && box.DropDownStyle == ComboBoxStyle.DropDown)
                     {
                         box.Text = path;
+                    }
+                    TreeView tree = control as TreeView;
+                    if (tree != null)
+                    {
+                        tree.SelectedNode = tree.Nodes[0];
                     }
                 }
                 foreach (Control control in dialog.Controls)
@@ -169,6 +176,7 @@ namespace SmartSuite.Tests
 
                 DataTable folders = Table(form, "tblFolders");
                 Assert.Equal(1, folders.Rows.Count);
+                Assert.NotEqual("", folders.Rows[0]["Folders"]);
                 Assert.Contains("Folder already exist. Please choose another Folder", dialogs.Shown);
                 Assert.Equal(folders.Rows[0]["Folders"] + "\\SmartProtectLog.html", Ui.Field<TextBox>(form, "emulateFileName").Text);
             }
@@ -379,17 +387,16 @@ namespace SmartSuite.Tests
             File.WriteAllText(log, "<html>SIM changed</html>");
             using (ConfigMain form = Open())
             {
-                string shown = null;
+                List<string> shown = new List<string>();
                 Dialogs dialogs = new Dialogs(viewer =>
                 {
                     if (viewer is LogViewer)
                     {
-                        shown = viewer.Controls[0].Text;
+                        shown.Add(viewer.Controls[0].Text);
                     }
                     return DialogResult.Cancel;
                 });
                 Click(form, 10, "button7");
-                Assert.Null(shown);
                 Ui.Field<TextBox>(form, "emulateFileName").Text = log;
                 Click(form, 10, "button7");
                 Ui.Field<TextBox>(form, "emulateFileName").Text = log + ".missing";
@@ -397,8 +404,8 @@ namespace SmartSuite.Tests
                 dialogs.Dispose();
 
                 Assert.StartsWith("Logfile set is empty", dialogs.Shown[0]);
-                Assert.Contains("does not exist", shown);
-                Assert.Equal(3, dialogs.Shown.Count);
+                Assert.Equal("<html>SIM changed</html>", shown[0]);
+                Assert.Contains("does not exist", shown[1]);
             }
         }
     }
