@@ -320,17 +320,13 @@ namespace SmartSuite.Tests
             {
                 Dialogs dialogs = new Dialogs(PickFirstContact);
                 Click(form, 3, "button3");
-                StringWriter output = new StringWriter();
-                TextWriter console = Console.Out;
-                Console.SetOut(output);
-                Click(form, 3, "button1");
-                Console.SetOut(console);
+                string output = Ui.Output(() => Click(form, 3, "button1"));
                 dialogs.Dispose();
 
                 Assert.Equal(1, Table(form, "secPartnerDTable").Rows.Count);
                 Assert.StartsWith("Contact already exist", dialogs.Shown[1]);
                 Assert.StartsWith("SMS Sent", dialogs.Shown[2]);
-                Assert.Contains("09171234567", output.ToString());
+                Assert.Contains("09171234567", output);
 
                 Click(form, 3, "button4");
                 Assert.Equal(0, Table(form, "secPartnerDTable").Rows.Count);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -72,7 +73,7 @@ namespace SmartSuite.Tests
 
         private void Tick(object sender, EventArgs e)
         {
-            foreach (Form form in new List<Form>(Application.OpenForms.Cast()))
+            foreach (Form form in new List<Form>(Application.OpenForms.Cast<Form>()))
             {
                 if (!form.Modal || answered.Contains(form))
                 {
@@ -125,12 +126,21 @@ namespace SmartSuite.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
-        public static IEnumerable<Form> Cast(this FormCollection forms)
+        // What the stand-ins write to standard output while the action runs.
+        public static string Output(Action action)
         {
-            foreach (Form form in forms)
+            StringWriter output = new StringWriter();
+            TextWriter console = Console.Out;
+            Console.SetOut(output);
+            try
             {
-                yield return form;
+                action();
             }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            return output.ToString();
         }
     }
 }

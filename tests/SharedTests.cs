@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.IO;
 using Xunit;
 
 namespace SmartSuite.Tests
@@ -107,19 +106,9 @@ namespace SmartSuite.Tests
             partners.Columns.Add("Number");
             partners.Rows.Add("Bob", "0917");
             partners.Rows.Add("Cy", "0918");
-            StringWriter output = new StringWriter();
-            TextWriter console = Console.Out;
-            Console.SetOut(output);
-            try
-            {
-                Assert.Equal(0, SMSManager.sendSms(partners, Constants.SAMPLE_TEXT_MESSAGE));
-            }
-            finally
-            {
-                Console.SetOut(console);
-            }
-            Assert.Contains("0917", output.ToString());
-            Assert.Contains("0918", output.ToString());
+            string output = Ui.Output(() => Assert.Equal(0, SMSManager.sendSms(partners, Constants.SAMPLE_TEXT_MESSAGE)));
+            Assert.Contains("0917", output);
+            Assert.Contains("0918", output);
         }
     }
 }
