@@ -680,6 +680,7 @@ namespace SmartSuite
 			// simGrid
 			// 
 			this.simGrid.BackgroundColor = System.Drawing.Color.Gray;
+			this.simGrid.CaptionVisible = false;
 			this.simGrid.DataSource = this.simRegDTable;
 			this.simGrid.Location = new System.Drawing.Point(3, 56);
 			this.simGrid.Name = "simGrid";
