@@ -199,8 +199,8 @@ namespace SmartSuite.Tests
                 Assert.True(form.IsDisposed);
             }
             SmartRegistry read = new SmartSuiteRegistryManager().getRegistry();
-            Assert.Equal("s3cret", read.Password);
-            Assert.NotEqual("s3cret", Store.Value("password"));
+            Assert.True(new SecurityManager().authenticate("s3cret", read.EncPassword, read.PasswordKey));
+            Assert.Equal("", Store.Value("password"));
             Assert.Equal(new[] { "515021234567890" }, read.Imsi);
             Assert.Equal(new[] { "Bob;09171234567" }, read.ContactNum);
             Assert.Equal(new[] { "/home/ann/Documents" }, read.Folders);
@@ -237,6 +237,11 @@ namespace SmartSuite.Tests
                 Assert.Equal(1, Ui.Field<TabControl>(form, "tabControl1").SelectedIndex);
                 Ui.Field<TextBox>(form, "renewPassword").Text = "s3cret";
 
+                Ui.Field<ComboBox>(form, "intervalMessage").Text = "ten";
+                Save(form, DialogResult.OK);
+                Assert.Equal(9, Ui.Field<TabControl>(form, "tabControl1").SelectedIndex);
+                Ui.Field<ComboBox>(form, "intervalMessage").Text = "15";
+
                 // Emulation asks again on Save; No, or no log location, goes back to the Emulation Mode tab.
                 using (new Dialogs(DialogResult.Yes))
                 {
@@ -268,7 +273,7 @@ namespace SmartSuite.Tests
                 Ui.Field<TextBox>(form, "newPassword").Text = "n3w";
                 Ui.Field<TextBox>(form, "renewPassword").Text = "n3w";
                 Save(form, DialogResult.No);
-                Assert.Equal("s3cret", new SmartSuiteRegistryManager().getRegistry().Password);
+                Assert.True(Authenticates("s3cret"));
 
                 Ui.Field<TextBox>(form, "oldPassword").Text = "s3cret";
                 Ui.Field<TextBox>(form, "fullName").Text = "";
@@ -278,7 +283,22 @@ namespace SmartSuite.Tests
 
                 Save(form, DialogResult.No);
             }
-            Assert.Equal("n3w", new SmartSuiteRegistryManager().getRegistry().Password);
+            Assert.True(Authenticates("n3w"));
+
+            // A save that leaves the password fields empty keeps the password.
+            using (ConfigMain form = Open())
+            {
+                Ui.Field<TextBox>(form, "fullName").Text = "Ann Other";
+                Save(form, DialogResult.No);
+            }
+            Assert.Equal("Ann Other", Store.Value("fullname"));
+            Assert.True(Authenticates("n3w"));
+        }
+
+        private static bool Authenticates(string password)
+        {
+            SmartRegistry read = new SmartSuiteRegistryManager().getRegistry();
+            return new SecurityManager().authenticate(password, read.EncPassword, read.PasswordKey);
         }
 
         [Fact]

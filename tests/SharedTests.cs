@@ -12,7 +12,7 @@ namespace SmartSuite.Tests
         }
 
         [Fact]
-        public void StoredSettingsComeBackWithThePasswordEncrypted()
+        public void StoredSettingsComeBackWithThePasswordOnlyVerifiable()
         {
             SmartRegistry registry = Store.Sample();
             registry.EmulationMode = true;
@@ -27,8 +27,9 @@ namespace SmartSuite.Tests
 
             SmartRegistry read = manager.getRegistry();
             Assert.Equal("Ann Owner", read.FullName);
-            Assert.Equal("s3cret", read.Password);
-            Assert.NotEqual("s3cret", Store.Value("password"));
+            Assert.Equal("", read.Password);
+            Assert.Equal("", Store.Value("password"));
+            Assert.True(new SecurityManager().authenticate("s3cret", read.EncPassword, read.PasswordKey));
             Assert.Equal(new[] { "515021234567890" }, read.Imsi);
             Assert.Equal(new[] { "Bob;09171234567" }, read.ContactNum);
             Assert.Equal(new[] { "/home/ann/Documents" }, read.Folders);
@@ -86,6 +87,15 @@ namespace SmartSuite.Tests
             Assert.Equal("s3cret", security.decryptData(key, encrypted));
             Assert.True(security.authenticate("s3cret", encrypted, key));
             Assert.False(security.authenticate("wrong", encrypted, key));
+            Assert.False(security.authenticate("", encrypted, key));
+            // With no password stored, only the empty one is taken.
+            Assert.True(security.authenticate("", null, null));
+            Assert.False(security.authenticate("s3cret", null, null));
+
+            // The stored IV chains the blocks: two equal blocks of plain text don't give two equal blocks.
+            byte[] cipher = Convert.FromBase64String(security.encryptData(key, new String('a', 16)));
+            Assert.NotEqual(Convert.ToBase64String(cipher, 20, 16), Convert.ToBase64String(cipher, 36, 16));
+            Assert.Equal(new String('a', 16), security.decryptData(key, Convert.ToBase64String(cipher)));
         }
 
         [Fact]

@@ -44,7 +44,7 @@ namespace SmartSuite.Tests
         public void RemoveWithAWrongPasswordKeepsThem()
         {
             Assert.Equal(new[] { "Wrong Password." }, Remove("wrong"));
-            Assert.Equal("s3cret", new SmartSuiteRegistryManager().getRegistry().Password);
+            Assert.Equal("Ann Owner", Store.Value("fullname"));
         }
 
         [Fact]

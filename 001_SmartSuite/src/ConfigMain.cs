@@ -1387,7 +1387,7 @@ namespace SmartSuite
 				}
 			
 				if(!(passKey.Equals("")))
-				{	text  = rgs.Password;	}
+				{	text  = passKey;	}
 				else
 				{	text  = "";	}
 			}
@@ -1580,7 +1580,7 @@ namespace SmartSuite
 				}
 				else
 				{
-					if(!(password.Trim().Equals(this.oldPassword.Text.Trim())))
+					if(!(new SecurityManager().authenticate(this.oldPassword.Text, rgs.EncPassword, rgs.PasswordKey)))
 					{
 						tabControl1.SelectedIndex = 1;
 						MessageBox.Show("Cannot Save. Old Password is invalid", "Error. Password Invalid", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);						
@@ -1784,7 +1784,16 @@ namespace SmartSuite
 
 			rgs.RunScript = this.runScript.Checked;
 
-			rgs.MinutesInterval = Convert.ToInt16(this.intervalMessage.Text);
+			try
+			{
+				rgs.MinutesInterval = Convert.ToInt16(this.intervalMessage.Text);
+			}
+			catch(Exception)
+			{
+				tabControl1.SelectedIndex = 9;
+				MessageBox.Show("Cannot Save. The message interval on the Partner Message tab must be a number of minutes.", "Error in Saving Configuration", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+				return;
+			}
 
 			rgs.AddMessages = this.addMessage.Text;
 
@@ -1798,7 +1807,8 @@ namespace SmartSuite
 			}
 			catch(Exception passError)
 			{
-				rgs.PasswordKey = "PASSWORD_KEY_PLACEHOLDER";
+				MessageBox.Show("Cannot Save. " + passError.Message, "Error. Password Invalid", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+				return;
 			}
 
 			rManager.setRegistry(rgs);
@@ -2101,6 +2111,7 @@ namespace SmartSuite
 
 			LogViewer log = new LogViewer();
 			log.ShowDialog();
+			log.Dispose();
 		}
 
 		private void checkBox1_CheckStateChanged(object sender, System.EventArgs e)

@@ -26,6 +26,7 @@ namespace SmartSuite
             {
                 key = Registry.CurrentUser.OpenSubKey("ControlPanel\\Owner");
                 val = (byte[])key.GetValue("Owner");
+                key.Close();
                 userName = System.Text.Encoding.Unicode.GetString(val, 0, 72).TrimEnd(new Char[] { '\0' });
                 compName = System.Text.Encoding.Unicode.GetString(val, 72, 72).TrimEnd(new Char[] { '\0' });
                 compAdd = System.Text.Encoding.Unicode.GetString(val, 144, 372).TrimEnd(new Char[] { '\0' });
@@ -295,8 +296,10 @@ namespace SmartSuite
         {
             SmartRegistry reg = new SmartRegistry();
 
-            RegistryKey rkey = Registry.LocalMachine.OpenSubKey(Constants.REGISTRY_SUBKEY + Constants.PRODUCT_SUBKEY, true);
-            rkey.DeleteValue(key);
+            using (RegistryKey rkey = Registry.LocalMachine.OpenSubKey(Constants.REGISTRY_SUBKEY + Constants.PRODUCT_SUBKEY, true))
+            {
+                rkey.DeleteValue(key);
+            }
             
         }
 
@@ -422,7 +425,7 @@ namespace SmartSuite
             }
 
 
-            if (registry.Password != null)
+            if (!registry.Password.Equals(""))
             {
                 SecurityManager securityManager = new SecurityManager();
                 try
@@ -431,10 +434,10 @@ namespace SmartSuite
                 }
                 catch (Exception ex)
                 {
-                    registry.PasswordKey = "PLACEHOLDER_KEY_0000000000000000";
+                    throw;
                 }
                 saveRegistry("passwordkey", registry.PasswordKey);
-                registry.EncPassword = securityManager.encryptData(registry.PasswordKey, registry.Password);
+                registry.EncPassword = "";
 
                 saveRegistry("password", registry.EncPassword);
             }
@@ -542,13 +545,6 @@ namespace SmartSuite
             registry.EncPassword = readRegistry("password");
             registry.PasswordKey = readRegistry("passwordkey");
 
-
-            SecurityManager securityManager = new SecurityManager();
-            if ((registry.PasswordKey != null)&&(registry.EncPassword != null))
-            {
-                if(!registry.EncPassword.Trim().Equals(""))
-                registry.Password = securityManager.decryptData(registry.PasswordKey, registry.EncPassword);
-            }
 
             val = readRegistry("securityenabled");
             if (val != null)

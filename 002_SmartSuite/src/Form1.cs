@@ -111,7 +111,7 @@ namespace SmartSuite
 
             String password = registry.Password;
 
-                if (password.Trim().Equals(textBox1.Text))
+                if (new SecurityManager().authenticate(textBox1.Text, registry.EncPassword, registry.PasswordKey))
                 {
                     try
                     {
@@ -122,8 +122,10 @@ namespace SmartSuite
                         System.IO.File.Delete("\\Windows\\Startup\\SmsCommand.lnk");
                         mi = new MessageInterceptor("SMSSecService");
                         mi.DisableApplicationLauncher();
-                        RegistryKey rkey = Registry.LocalMachine.OpenSubKey(Constants.REGISTRY_SUBKEY, true);
-                        rkey.DeleteSubKeyTree("Securitty");
+                        using (RegistryKey rkey = Registry.LocalMachine.OpenSubKey(Constants.REGISTRY_SUBKEY, true))
+                        {
+                            rkey.DeleteSubKeyTree("Securitty");
+                        }
 
                         MessageBox.Show("SmartProtect Removed. Please restart or soft-reset your phone.");
 

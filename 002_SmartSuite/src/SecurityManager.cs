@@ -32,9 +32,9 @@ namespace SmartSuite
         {
             bool isAllowed = false;
             
-            String str = decryptData(passkey, password);
+            String str = input.Equals("") ? "" : deriveKeyFromPassword(input);
 
-            if (input.Equals(str))
+            if (str.Equals(passkey == null ? "" : passkey))
             {
                 isAllowed = true;
             }
@@ -90,7 +90,7 @@ namespace SmartSuite
             byte[] plainByte = System.Text.Encoding.Unicode.GetBytes(plainText);
 
             System.Security.Cryptography.RijndaelManaged RijndaelKey = new System.Security.Cryptography.RijndaelManaged();
-            RijndaelKey.Mode = System.Security.Cryptography.CipherMode.ECB;
+            RijndaelKey.Mode = System.Security.Cryptography.CipherMode.CBC;
             RijndaelKey.Padding = System.Security.Cryptography.PaddingMode.PKCS7;
             RijndaelKey.GenerateIV();
             byte[] IV = RijndaelKey.IV;
@@ -130,7 +130,7 @@ namespace SmartSuite
 
             System.Security.Cryptography.RijndaelManaged RijndaelKey =
                 new System.Security.Cryptography.RijndaelManaged();
-            RijndaelKey.Mode = System.Security.Cryptography.CipherMode.ECB;
+            RijndaelKey.Mode = System.Security.Cryptography.CipherMode.CBC;
             RijndaelKey.Padding = System.Security.Cryptography.PaddingMode.PKCS7;
 
             byte[] cipherByte = Convert.FromBase64String(cipheredText);
