@@ -1487,7 +1487,6 @@ namespace SmartSuite
 			SmartRegistry rgs = rManager.getRegistry();
 			DialogResult result;
 
-			String password = rgs.Password;
 			
 			if(isFirstTime)
 			{

@@ -109,7 +109,6 @@ namespace SmartSuite
             SmartSuiteRegistryManager regHandler = new SmartSuiteRegistryManager();
             SmartRegistry registry = regHandler.getRegistry();
 
-            String password = registry.Password;
 
                 if (new SecurityManager().authenticate(textBox1.Text, registry.EncPassword, registry.PasswordKey))
                 {
