@@ -1427,7 +1427,7 @@ namespace SmartSuite
 			for(int x=0; x<rgs.ContactNumCount; x++)
 			{
 				DataRow newRow = this.secPartnerDTable.NewRow();
-				String temp = (String)rgs.ContactNum[x];
+				String temp = rgs.ContactNum[x];
 				String[] temp1 = temp.Split(';');				
 				newRow["Name"] = temp1[0];
 				newRow["Number"] = temp1[1];

@@ -163,7 +163,7 @@ namespace SmartSuite
                 ms.Flush();
                 ms.Seek(0, SeekOrigin.Begin);
                 
-                output = System.Text.Encoding.Unicode.GetString(ms.GetBuffer(), 0, (int)totalbytes);
+                output = System.Text.Encoding.Unicode.GetString(ms.GetBuffer(), 0, totalbytes);
                 cryptoStream.Close();
 
             }
