@@ -286,16 +286,12 @@ namespace SmartSuite
 
         public String readRegistry(String key)
         {
-            SmartRegistry reg = new SmartRegistry();
-
             String keyVal = (String)Registry.GetValue(Constants.REGISTRY_NODE, key, "");
             return keyVal;
         }
 
         public void deleteRegistry(String key)
         {
-            SmartRegistry reg = new SmartRegistry();
-
             using (RegistryKey rkey = Registry.LocalMachine.OpenSubKey(Constants.REGISTRY_SUBKEY + Constants.PRODUCT_SUBKEY, true))
             {
                 rkey.DeleteValue(key);
@@ -305,8 +301,6 @@ namespace SmartSuite
 
         public void saveRegistry(String key, String value)
         {
-            SmartRegistry reg = new SmartRegistry();
-
             Registry.SetValue(Constants.REGISTRY_NODE, key, value);
             
         }
@@ -528,15 +522,12 @@ namespace SmartSuite
             registry.FullName = readRegistry("fullname");
             if (registry.FullName == null)
             {
-                UserInfo userInfo = new UserInfo();
-                
-                userInfo = UserInfoManager.getUserInfo();
+                UserInfo userInfo = UserInfoManager.getUserInfo();
 
                 registry.FullName = userInfo.Name;
             }else if(registry.FullName.Trim().Equals(""))
             {
-                UserInfo userInfo = new UserInfo();
-                userInfo = UserInfoManager.getUserInfo();
+                UserInfo userInfo = UserInfoManager.getUserInfo();
 
                 registry.FullName = userInfo.Name;
 

@@ -125,15 +125,13 @@ namespace SmartSuite
         private String decryptData(byte[] key, String encryptedData)
         {
             string output=null;
-            
-            string cipheredText = encryptedData;
 
             System.Security.Cryptography.RijndaelManaged RijndaelKey =
                 new System.Security.Cryptography.RijndaelManaged();
             RijndaelKey.Mode = System.Security.Cryptography.CipherMode.CBC;
             RijndaelKey.Padding = System.Security.Cryptography.PaddingMode.PKCS7;
 
-            byte[] cipherByte = Convert.FromBase64String(cipheredText);
+            byte[] cipherByte = Convert.FromBase64String(encryptedData);
 
             MemoryStream memoryStream = new MemoryStream(cipherByte);
             int count = BitConverter.ToInt32(cipherByte, 0);
