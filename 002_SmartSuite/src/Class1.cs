@@ -507,9 +507,9 @@ namespace SmartSuite
                 val = "0";
             }
 
-            int gpscount = Convert.ToInt16(val);
+            int notifygpslocation = Convert.ToInt16(val);
 
-            if (gpscount == 1)
+            if (notifygpslocation == 1)
             {
                 registry.NotifyGpsLocation = true;
             }

@@ -78,11 +78,11 @@ namespace SmartSuite
             return encryptData(byteKey, plainText);
         }
 
-        public String decryptData(String key, String plainText)
+        public String decryptData(String key, String encryptedData)
         {
             byte[] byteKey = System.Text.Encoding.ASCII.GetBytes(key);
 
-            return decryptData(byteKey, plainText);
+            return decryptData(byteKey, encryptedData);
         }
 
         private String encryptData(byte[] key, String plainText)
