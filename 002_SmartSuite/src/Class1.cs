@@ -422,14 +422,7 @@ namespace SmartSuite
             if (!registry.Password.Equals(""))
             {
                 SecurityManager securityManager = new SecurityManager();
-                try
-                {
-                    registry.PasswordKey = securityManager.deriveKeyFromPassword(registry.Password);
-                }
-                catch (Exception ex)
-                {
-                    throw;
-                }
+                registry.PasswordKey = securityManager.deriveKeyFromPassword(registry.Password);
                 saveRegistry("passwordkey", registry.PasswordKey);
                 registry.EncPassword = "";
 
